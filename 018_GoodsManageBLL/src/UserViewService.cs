@@ -29,10 +29,12 @@ namespace GoodsManageBLL
                 Property.SendPopedomValue = read["PopedomID"].ToString();
                 Property.SendUserIDValue=read["UserID"].ToString();
                 Property.SavePassword = read["Pwd"].ToString();
+                read.Close();
                 return true;
             }
             else
             {
+                read.Close();
                 return false;
             }
         }
