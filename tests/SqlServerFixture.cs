@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 using Xunit;
@@ -35,7 +36,7 @@ namespace Tests
         {
             string configuration = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar)).Parent.Name;
             string dll = Path.Combine(Root, "stubs", "SqlServer", "bin", configuration, "net10.0", "SqlServer.dll");
-            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" --port " + port + " --data \"" + dataDir + "\" \"" + string.Join("\" \"", scripts) + "\"")
+            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" --port " + port + " --data \"" + dataDir + "\"" + string.Concat(scripts.Select(script => " \"" + script + "\"")))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,

@@ -187,7 +187,7 @@ namespace StudentInfo
         {
             // StudentID is both set and used as the filter, so it updates every row with that
             // number to the same values.
-            string ltSql = "UPDATE StudentInfo SET StudentID=@StudentID , StudentName=@StudentName , StudentSex=@StudentSex , StudyDate=@StudyDate , DepartName=@DepartName , ClassName=@ClassName , StudentIDCard=@StudentIDCard , Address=@Address,ExtendField=@ExtendField  where StudentID=@StudentID";
+            string ltSql = "UPDATE StudentInfo SET StudentID=@StudentID , StudentName=@StudentName , StudentSex=@StudentSex , StudyDate=@StudyDate , DepartName=@DepartName , ClassName=@ClassName , StudentIDCard=@StudentIDCard , Address=@Address,StudentTel=@StudentTel,ExtendField=@ExtendField  where StudentID=@StudentID";
             int result = 0;
             DataBase db = new DataBase();
             result = db.myExecuteNonQuery(ltSql,
@@ -199,6 +199,7 @@ namespace StudentInfo
                 new SqlParameter("@ClassName", paramClassName),
                 new SqlParameter("@StudentIDCard", paramStudentIDCard),
                 new SqlParameter("@Address", paramAddress),
+                new SqlParameter("@StudentTel", paramStudentTel),
                 new SqlParameter("@ExtendField", paramExtendField));
             return result;
         }
