@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using GoodsManageBLL;
 using GoodsManageModel;
@@ -43,6 +44,7 @@ namespace Tests
             Assert.Equal("华达电子", Where(s.GetCompanyInfoBycondition(), "供应商ID = " + c.CompanyID).Single()["供应商名称"]);
             Assert.Single(Where(s.GetCompanyInfoBycondition("供应商名称", "华达电"), "供应商ID = " + c.CompanyID));
             Assert.Single(Where(s.GetCompanyInfoBycondition("供应商主管", "赵强"), "供应商ID = " + c.CompanyID));
+            Assert.Throws<SqlException>(() => s.GetCompanyInfoBycondition("供应商电话", "010"));
 
             c.CompanyName = "华达科技";
             Assert.Equal(1, s.UpdateCompany(c));

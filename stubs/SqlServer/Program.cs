@@ -189,7 +189,6 @@ namespace SqlServerStandIn
         public bool Output;
         public byte Type;
         public int MaxLength;
-        public byte[] Collation;
         public object Value;
     }
 
@@ -204,7 +203,6 @@ namespace SqlServerStandIn
         public int U16() { pos += 2; return BitConverter.ToUInt16(p, pos - 2); }
         public int I32() { pos += 4; return BitConverter.ToInt32(p, pos - 4); }
         public string Chars(int n) { pos += n * 2; return Encoding.Unicode.GetString(p, pos - n * 2, n * 2); }
-        byte[] Bytes(int n) { pos += n; return p[(pos - n)..pos]; }
 
         public Param Param()
         {
@@ -219,7 +217,7 @@ namespace SqlServerStandIn
                     break;
                 case 0xE7: // NVARCHAR
                     a.MaxLength = U16();
-                    a.Collation = Bytes(5);
+                    pos += 5;
                     if (a.MaxLength == 0xFFFF) a.Value = Plp();
                     else { int len = U16(); a.Value = len == 0xFFFF ? null : Chars(len / 2); }
                     break;
