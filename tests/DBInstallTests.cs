@@ -21,13 +21,13 @@ namespace Tests
         {
             string made = Path.Combine(Path.GetTempPath(), "sqlstandin-" + Guid.NewGuid().ToString("N"));
             var maker = SqlServerFixture.Start(14331, made, SqlServerFixture.Script("StudentManagement"));
-            maker.Kill();
-            maker.WaitForExit();
             string dataBase = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataBase");
             Directory.CreateDirectory(dataBase);
             File.Copy(Path.Combine(made, "StudentManagement.mdf"), Path.Combine(dataBase, "StudentManagement.mdf"), true);
+            SqlServerFixture.Stop(maker, made);
 
-            var target = SqlServerFixture.Start(14332, Path.Combine(Path.GetTempPath(), "sqlstandin-" + Guid.NewGuid().ToString("N")));
+            string target = Path.Combine(Path.GetTempPath(), "sqlstandin-" + Guid.NewGuid().ToString("N"));
+            var server = SqlServerFixture.Start(14332, target);
             try
             {
                 Assert.Contains("StudentManagement installed.", ConsoleTests.Run("DBInstallExample.exe", "", "/ServerName=127.0.0.1,14332 /UserName=sa /PassWord=x"));
@@ -38,8 +38,7 @@ namespace Tests
             }
             finally
             {
-                target.Kill();
-                target.WaitForExit();
+                SqlServerFixture.Stop(server, target);
             }
         }
     }

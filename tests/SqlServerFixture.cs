@@ -60,8 +60,14 @@ namespace Tests
 
         public void Dispose()
         {
-            process.Kill();
-            process.WaitForExit();
+            Stop(process, DataDir);
+        }
+
+        public static void Stop(Process p, string dataDir)
+        {
+            p.Kill();
+            p.WaitForExit();
+            Directory.Delete(dataDir, true);
         }
     }
 
