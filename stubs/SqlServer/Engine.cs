@@ -108,7 +108,7 @@ namespace SqlServerStandIn
             }
             else if ((m = Regex.Match(sql, @"^create\s+database\s+\[?(\w+)\]?$", I)).Success)
             {
-                if (server.PathOf(m.Groups[1].Value) != null) throw new SqlError(1801, "Database '" + m.Groups[1].Value + "' already exists. Choose a different database name.");
+                MustBeNew(m.Groups[1].Value);
                 using (var created = new SqliteConnection("Data Source=" + Path.Combine(server.Dir, m.Groups[1].Value + ".mdf"))) created.Open();
                 t.Done(done, 0x01, 0, 0);
             }
@@ -165,7 +165,7 @@ namespace SqlServerStandIn
             switch (name)
             {
                 case "sp_attach_db":
-                    if (server.PathOf(a[0]) != null) throw new SqlError(1801, "Database '" + a[0] + "' already exists. Choose a different database name.");
+                    MustBeNew(a[0]);
                     if (!File.Exists(a[1])) throw new SqlError(5120, "Unable to open the physical file \"" + a[1] + "\".");
                     using (var master = server.Master())
                         Run(master, "insert into sysdatabases(name, filename) values(@name, @filename)", ("@name", a[0]), ("@filename", a[1]));
@@ -191,6 +191,11 @@ namespace SqlServerStandIn
             }
         }
 
+        void MustBeNew(string database)
+        {
+            if (server.PathOf(database) != null) throw new SqlError(1801, "Database '" + database + "' already exists. Choose a different database name.");
+        }
+
         SqliteCommand Command(string sql, Dictionary<string, object> vars)
         {
             var cmd = conn.CreateCommand();
@@ -210,19 +215,23 @@ namespace SqlServerStandIn
             return sql;
         }
 
-        public static void Run(SqliteConnection c, string sql, params (string, object)[] parameters)
+        static SqliteCommand Command(SqliteConnection c, string sql, (string, object)[] parameters)
         {
-            using var cmd = c.CreateCommand();
+            var cmd = c.CreateCommand();
             cmd.CommandText = sql;
             foreach (var (name, value) in parameters) cmd.Parameters.AddWithValue(name, value);
+            return cmd;
+        }
+
+        public static void Run(SqliteConnection c, string sql, params (string, object)[] parameters)
+        {
+            using var cmd = Command(c, sql, parameters);
             cmd.ExecuteNonQuery();
         }
 
         public static object Scalar(SqliteConnection c, string sql, params (string, object)[] parameters)
         {
-            using var cmd = c.CreateCommand();
-            cmd.CommandText = sql;
-            foreach (var (name, value) in parameters) cmd.Parameters.AddWithValue(name, value);
+            using var cmd = Command(c, sql, parameters);
             try { return cmd.ExecuteScalar(); }
             catch (SqliteException) { return null; }
         }

@@ -70,7 +70,7 @@ namespace SqlServerStandIn
                         if (type == 0x10) Login(payload, t);
                         else
                         {
-                            if ((status & 0x08) != 0) sql.Use(loginDatabase, null);
+                            if ((status & 0x08) != 0 && sql.Database != loginDatabase) sql.Use(loginDatabase, null);
                             if (type == 0x01) Batch(payload, t);
                             else if (type == 0x03) Rpc(payload, t);
                             else t.Done(0xFD, 0x20, 0, 0);
