@@ -14,7 +14,7 @@ CREATE TABLE ClassInfo (
 );
 CREATE TABLE StudentInfo (
     ID int identity(1,1) primary key,
-    StudentID nvarchar(50),
+    StudentID nvarchar(50) unique,
     StudentName nvarchar(50),
     StudentSex nvarchar(50),
     StudyDate nvarchar(50),

@@ -21,6 +21,9 @@ namespace Tests
                 Assert.Equal(equilateral, Ui.Get<TextBox>(f, "txtRes").Text);
             }
 
+            Ui.Set(f, "txtSideA", "");
+            Assert.Equal("边长必须是数字，请重新输入", Ui.Click(f, "btnCal"));
+
             Ui.Set(f, "txtSideA", "1", "txtSideB", "2", "txtSideC", "3");
             Assert.Equal("不能构成三角形请重新输入", Ui.Click(f, "btnCal"));
             foreach (string box in new[] { "txtSideA", "txtSideB", "txtSideC", "txtCir", "txtArea" })
@@ -83,6 +86,9 @@ namespace Tests
             Assert.Equal("", Ui.Get<TextBox>(f, "txtPay").Text);
             Assert.Equal("", Ui.Get<TextBox>(f, "txtMoney").Text);
 
+            Ui.Set(f, "txtPay", "", "txtMoney", "1000");
+            Assert.Equal("工资或保险金必须是数字，请重新输入", Ui.Click(f, "btnComputew"));
+
             Ui.Set(f, "txtPay", "1", "txtMoney", "2", "txtIncome", "3", "txtreally", "4");
             Ui.Click(f, "btnClear");
             foreach (string box in new[] { "txtPay", "txtMoney", "txtIncome", "txtreally" })
@@ -97,6 +103,7 @@ namespace Tests
             var op = Ui.Get<ComboBox>(f, "combOperation");
             var result = Ui.Get<TextBox>(f, "txtResult");
             Ui.Set(f, "txtOp1", "6", "txtOp2", "3");
+            Assert.Equal("请选择运算符", Ui.Click(f, "btnCalculator"));
             foreach (var pair in new[] { new[] { "＋", "9" }, new[] { "-", "3" }, new[] { "×", "18" }, new[] { "÷", "2" } })
             {
                 op.SelectedItem = pair[0];
@@ -104,6 +111,7 @@ namespace Tests
                 Assert.Equal(pair[1], result.Text);
             }
             Ui.Click(f, "btnClear");
+            Assert.Equal("请输入数字", Ui.Click(f, "btnCalculator"));
             Assert.Equal("", Ui.Get<TextBox>(f, "txtOp1").Text);
             Assert.Equal("", Ui.Get<TextBox>(f, "txtOp2").Text);
             Assert.Equal("", result.Text);

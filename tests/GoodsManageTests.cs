@@ -115,6 +115,7 @@ namespace Tests
             Assert.Equal("", s.GetGoodsUserNameById("none"));
             Assert.Equal("G9002", s.GetLastGoodsId());
             Assert.Equal(10, new StockService().GetStockNub("G9001"));
+            Assert.Equal(0, new StockService().GetStockNub("none"));
 
             var changed = Goods("G9001", userId, 10, 5, 9);
             changed.GoodsName = "鼠标";

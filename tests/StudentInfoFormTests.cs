@@ -54,6 +54,7 @@ namespace Tests
             Assert.Equal("工商管理系", row["系部"]);
             Assert.Equal("信息092", row["班级"]);
             Assert.Equal("13500000001", row["电话"]);
+            Assert.Equal("添加不成功", Ui.Click(f, "btnConfirm"));
             f.Close();
         }
 

@@ -33,9 +33,15 @@ namespace Tests
                     }
             };
             timer.Start();
-            Get<Button>(form, button).PerformClick();
-            timer.Stop();
-            timer.Dispose();
+            try
+            {
+                Get<Button>(form, button).PerformClick();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
             return shown;
         }
 

@@ -32,9 +32,15 @@ namespace StudentInfo
             tSqlCommand.CommandText = paramSql;
             SqlDataAdapter tSqlDataAdapter = new SqlDataAdapter(tSqlCommand);
             // Fill runs the command against the already open connection and leaves it open, so the
-            // Close below is what releases it.
-            tSqlDataAdapter.Fill(tDataTable);
-            tSqlConnection.Close();
+            // Close below is what releases it, also when Fill throws.
+            try
+            {
+                tSqlDataAdapter.Fill(tDataTable);
+            }
+            finally
+            {
+                tSqlConnection.Close();
+            }
             return tDataTable;        
         }
 
@@ -62,8 +68,14 @@ namespace StudentInfo
                 tSqlCommand.Parameters.AddRange(paramParameters);
             }
             SqlDataAdapter tSqlDataAdapter = new SqlDataAdapter(tSqlCommand);
-            tSqlDataAdapter.Fill(tDataTable);
-            tSqlConnection.Close();
+            try
+            {
+                tSqlDataAdapter.Fill(tDataTable);
+            }
+            finally
+            {
+                tSqlConnection.Close();
+            }
             return tDataTable;
         }
 
@@ -81,8 +93,14 @@ namespace StudentInfo
             SqlCommand cmd = new SqlCommand(paramStr, conn);
             // The return value is the number of rows changed, for example 1 when an UPDATE matches
             // one row and 0 when none match.
-            result = cmd.ExecuteNonQuery();
-            conn.Close();
+            try
+            {
+                result = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
             return result;
         }
 
@@ -103,8 +121,14 @@ namespace StudentInfo
             {
                 cmd.Parameters.AddRange(paramParameters);
             }
-            result = cmd.ExecuteNonQuery();
-            conn.Close();
+            try
+            {
+                result = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
             return result;
         }
 
@@ -119,8 +143,14 @@ namespace StudentInfo
             conn.Open();
             object result;
             SqlCommand cmd = new SqlCommand(paramSqlQuery, conn);
-            result = cmd.ExecuteScalar();
-            conn.Close();
+            try
+            {
+                result = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                conn.Close();
+            }
             // Both a missing first row and a NULL first column yield an empty string, because
             // DBNull converts to an empty string.
             if (result == null)
@@ -149,8 +179,14 @@ namespace StudentInfo
             SqlDataAdapter tSqlDataAdapter = new SqlDataAdapter(tSqlCommand);
             // Each result set returned by the query becomes its own table in the DataSet, in the
             // order the server sends them.
-            tSqlDataAdapter.Fill(tDataSet);
-            tSqlConnection.Close();
+            try
+            {
+                tSqlDataAdapter.Fill(tDataSet);
+            }
+            finally
+            {
+                tSqlConnection.Close();
+            }
             return tDataSet;
         }
     }

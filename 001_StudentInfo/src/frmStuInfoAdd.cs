@@ -63,9 +63,15 @@ namespace StudentInfo
             cmd.Parameters.AddWithValue("@StudentTel", paramStudentTel);
             cmd.Parameters.AddWithValue("@ExtendField", paramExtendField);
             // Returns the affected row count, 1 for a single-row INSERT; database errors such as a
-            // duplicate key surface as a SqlException, not as 0.
-            result = cmd.ExecuteNonQuery();
-            conn.Close();
+            // duplicate key surface as a SqlException, not as 0, and still close the connection.
+            try
+            {
+                result = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
             return result;
         }
         #endregion
@@ -103,10 +109,17 @@ namespace StudentInfo
             string paramExtendField = txtExtendField.Text.Trim();
             int result = 0;
             
-            result = addStuInfo(paramStudentID, paramStudentName, paramStudentSex, paramStudyDate, paramDepartName, paramClassName, paramStudentIDCard,
-                paramAddress, paramStudentTel, paramExtendField);
-            // ExecuteNonQuery returns the rows inserted, so 1 means the record was saved and 0
-            // means nothing was written.
+            try
+            {
+                result = addStuInfo(paramStudentID, paramStudentName, paramStudentSex, paramStudyDate, paramDepartName, paramClassName, paramStudentIDCard,
+                    paramAddress, paramStudentTel, paramExtendField);
+            }
+            catch (SqlException)
+            {
+                result = 0;
+            }
+            // ExecuteNonQuery returns the rows inserted, so 1 means the record was saved; 0, or a
+            // database error such as a student number that already exists, means nothing was written.
             if (result > 0)
                 MessageBox.Show("添加成功！");
             else

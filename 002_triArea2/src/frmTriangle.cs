@@ -83,11 +83,14 @@ namespace triArea2
         private void btnCal_Click(object sender, EventArgs e)
         {
             Triangle a = new Triangle();      //声明三角形对象
-            // double.Parse uses the current culture and throws FormatException on empty or
-            // non-numeric text. No warning is shown in that case.
-            double side1 =double.Parse(txtSideA.Text); //输入三角形的边长
-            double side2 = double.Parse(txtSideB.Text); //输入三角形的边长
-            double side3 = double.Parse(txtSideC.Text); //输入三角形的边长
+            // double.TryParse uses the current culture; empty or non-numeric text gets a warning.
+            double side1, side2, side3; //输入三角形的边长
+            if (!double.TryParse(txtSideA.Text, out side1) || !double.TryParse(txtSideB.Text, out side2)
+                || !double.TryParse(txtSideC.Text, out side3))
+            {
+                MessageBox.Show("边长必须是数字，请重新输入");
+                return;
+            }
             a.SideA = side1;                              //将边长赋给三角形对象
             a.SideB = side2;                              //将边长赋给三角形对象
             a.SideC = side3;
@@ -96,9 +99,7 @@ namespace triArea2
             if (!test)
             {
                 MessageBox.Show("不能构成三角形请重新输入");
-                // The result sentence in txtRes is not cleared, so text from an earlier valid run
-                // stays visible.
-                txtSideA.Text = txtSideB.Text = txtSideC.Text = txtCir.Text = txtArea.Text = "";
+                txtSideA.Text = txtSideB.Text = txtSideC.Text = txtCir.Text = txtArea.Text = txtRes.Text = "";
 
             }
             else

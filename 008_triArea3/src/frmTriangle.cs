@@ -91,11 +91,15 @@ namespace triArea3
         {
             // The zero sides are replaced by the parsed values below.
             Triangle tri = new Triangle(0);
-            // double.Parse follows the current culture. It throws FormatException on empty or
-            // non-numeric text, before the triangle check runs.
-            double sa = double.Parse(txtSideA.Text);
-            double sb = double.Parse(txtSideB.Text);
-            double sc = double.Parse(txtSideC.Text);
+            // double.TryParse follows the current culture; empty or non-numeric text gets a
+            // warning before the triangle check runs.
+            double sa, sb, sc;
+            if (!double.TryParse(txtSideA.Text, out sa) || !double.TryParse(txtSideB.Text, out sb)
+                || !double.TryParse(txtSideC.Text, out sc))
+            {
+                MessageBox.Show("边长必须是数字，请重新输入");
+                return;
+            }
             tri.SideA = sa;
             tri.SideB = sb;
             tri.SideC = sc;
@@ -104,7 +108,7 @@ namespace triArea3
             if (tris == false)
             {
                 MessageBox.Show("不能构成三角形请重新输入");
-                txtSideA.Text = txtSideB.Text = txtSideC.Text = txtCir.Text = txtArea.Text = "";
+                txtSideA.Text = txtSideB.Text = txtSideC.Text = txtCir.Text = txtArea.Text = txtRes.Text = "";
             }
             else
             {

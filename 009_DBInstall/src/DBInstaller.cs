@@ -56,12 +56,18 @@ namespace DBInstall
             SqlCommand dbcommand = new SqlCommand(SqlStr,dbconnection);
             
             dbcommand.Connection.Open();
-            // The connection always opens against the server's default database first and only
-            // then switches, so attach and login statements run in master.
-            dbcommand.Connection.ChangeDatabase(DatabaseName);
+            try
+            {
+                // The connection always opens against the server's default database first and only
+                // then switches, so attach and login statements run in master.
+                dbcommand.Connection.ChangeDatabase(DatabaseName);
             
-            dbcommand.ExecuteNonQuery();
-            dbcommand.Connection.Close();
+                dbcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                dbcommand.Connection.Close();
+            }
         }
 
         /// <summary>

@@ -24,13 +24,17 @@ namespace Tax3
         }
 
         /// <summary>
-        /// Derives tax and net pay from the two entries; a negative entry clears both inputs and
-        /// computes nothing.
+        /// Derives tax and net pay from the two entries; a non-numeric entry is refused, and a
+        /// negative entry clears both inputs and computes nothing.
         /// </summary>
         private void btnComputew_Click(object sender, EventArgs e)
         {
-            double pay = double.Parse(txtPay.Text);
-            double money = double.Parse(txtMoney.Text);
+            double pay, money;
+            if (!double.TryParse(txtPay.Text, out pay) || !double.TryParse(txtMoney.Text, out money))
+            {
+                MessageBox.Show("工资或保险金必须是数字，请重新输入");
+                return;
+            }
             double income, incomeTax, really;
 
             if (pay < 0 || money < 0)

@@ -10,9 +10,8 @@ namespace GoodsManageBLL
         {
             // The id is put inside quotes with its single quotes doubled.
             string str = "select StockNum from Stock where GoodsID='" + (goodsid ?? "").Replace("'", "''") + "'";
-            // The cast needs an int result; when no stock row matches, the query returns null and
-            // the cast throws.
-            return (int)DBHelper.GetObjectBysql(str);
+            // When no stock row matches, the query returns null, which converts to zero stock.
+            return Convert.ToInt32(DBHelper.GetObjectBysql(str));
         }
     }
 }

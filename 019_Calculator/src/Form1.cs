@@ -18,8 +18,16 @@ namespace Calculator
         private void btnCalculator_Click(object sender, EventArgs e)
         {
             double a = 0, b = 0, c = 0;
-            a = double.Parse(txtOp1.Text);
-            b = double.Parse(txtOp2.Text);
+            if (!double.TryParse(txtOp1.Text, out a) || !double.TryParse(txtOp2.Text, out b))
+            {
+                MessageBox.Show("请输入数字");
+                return;
+            }
+            if (combOperation.SelectedItem == null)
+            {
+                MessageBox.Show("请选择运算符");
+                return;
+            }
             string s = combOperation.SelectedItem.ToString();
             switch (s)
             {

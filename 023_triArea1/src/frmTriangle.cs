@@ -17,16 +17,19 @@ namespace triArea1
             double cir;
             double area;
             bool result;
-            // double.Parse uses the current culture and throws on blank or non-numeric text.
-            sideA =  double.Parse(txtSideA.Text);
-            sideB = double.Parse(txtSideB.Text);
-            sideC = double.Parse(txtSideC.Text);    
+            // double.TryParse uses the current culture; blank or non-numeric text gets a warning.
+            if (!double.TryParse(txtSideA.Text, out sideA) || !double.TryParse(txtSideB.Text, out sideB)
+                || !double.TryParse(txtSideC.Text, out sideC))
+            {
+                MessageBox.Show("边长必须是数字，请重新输入");
+                return;
+            }
             t.Setside(sideA, sideB, sideC);
             result = t.test();
             if (!result)
             {
                 MessageBox.Show("不能构成三角形请重新输入");
-                txtSideA.Text = txtSideB.Text = txtSideC.Text = txtCir.Text = txtArea.Text = "";
+                txtSideA.Text = txtSideB.Text = txtSideC.Text = txtCir.Text = txtArea.Text = txtRes.Text = "";
             }
             else
             {
