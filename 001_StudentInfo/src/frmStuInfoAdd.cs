@@ -154,12 +154,12 @@ namespace StudentInfo
                 DataRowView row = (DataRowView)cboDepartName.SelectedItem;
                 // The department key passed on is DepartmentID (the ValueMember), not the display
                 // name; the class query filters on that ID.
-                string paramDepartName = row.Row["DepartmentID"].ToString();
+                string paramDepartID = row.Row["DepartmentID"].ToString();
                 SqlConnection conn = new SqlConnection(connString);
                 conn.Open();
                 string strsqlSelClass = "select ClassID, ClassName from ClassInfo where DepartmentID=@DepartmentID";
                 SqlDataAdapter dapClassName = new SqlDataAdapter(strsqlSelClass, conn);
-                dapClassName.SelectCommand.Parameters.AddWithValue("@DepartmentID", paramDepartName);
+                dapClassName.SelectCommand.Parameters.AddWithValue("@DepartmentID", paramDepartID);
                 System.Data.DataSet dstClassName = new DataSet();
                 dapClassName.Fill(dstClassName, "dtClass");
                 conn.Close();

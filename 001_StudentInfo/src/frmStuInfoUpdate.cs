@@ -16,7 +16,7 @@ namespace StudentInfo
         /// </summary>
         private string ID = string.Empty;
         private string StudentID = string.Empty;
-        private string FullName = string.Empty;
+        private string StudentName = string.Empty;
         private string StudentSex = string.Empty;
         private string StudyDate = string.Empty;
         private string DepartName = string.Empty;
@@ -36,7 +36,7 @@ namespace StudentInfo
             InitializeComponent();
             ID = paramID;
             StudentID = paramStudentID;
-            FullName = paramStudentName;
+            StudentName = paramStudentName;
             StudentSex = paramStudentSex;
             StudyDate = paramStudyDate;
             DepartName = paramDepartName;
@@ -50,7 +50,7 @@ namespace StudentInfo
         private void frmStuInfoUpdate_Load(object sender, EventArgs e)
         {
             txtStudentID.Text = StudentID;
-            txtStudentName.Text = FullName;
+            txtStudentName.Text = StudentName;
             // The number is the key in the UPDATE's WHERE clause, so it is locked to keep the
             // edited row the same as the loaded one.
             txtStudentID.Enabled = false;
@@ -152,13 +152,13 @@ namespace StudentInfo
             // The names shown in the lists are stored, not their IDs.
             string ltDepartName = cboDepartName.Text.Trim();
             string ltClassName = cboClassName.Text.Trim();
-            string ltStudnetTel = txtStudentTel.Text.Trim();
-            string ltStudnetIDCard = txtStudentIDCard.Text.Trim();
+            string ltStudentTel = txtStudentTel.Text.Trim();
+            string ltStudentIDCard = txtStudentIDCard.Text.Trim();
             string ltAddress = txtAddress.Text.Trim();
             string ltExtendField = txtExtendField.Text.Trim();
 
             int result = 0;
-            result = updateStuInfo(ltStudentID, ltStudentName, ltStudentSex,ltStudyDate, ltDepartName,ltClassName, ltStudnetIDCard, ltAddress, ltStudnetTel, ltExtendField);
+            result = updateStuInfo(ltStudentID, ltStudentName, ltStudentSex,ltStudyDate, ltDepartName,ltClassName, ltStudentIDCard, ltAddress, ltStudentTel, ltExtendField);
             // A count of 0 means no row had this student number.
             if (result > 0)
             {
