@@ -77,17 +77,17 @@ namespace Tests
         {
             var f = Ui.Show(new Tax3.FrmComputer());
             Ui.Set(f, "txtPay", "6000", "txtMoney", "1000");
-            Assert.Null(Ui.Click(f, "btnComputew"));
+            Assert.Null(Ui.Click(f, "btnCompute"));
             Assert.Equal("325", Ui.Get<TextBox>(f, "txtIncome").Text);
             Assert.Equal("4675", Ui.Get<TextBox>(f, "txtreally").Text);
 
             Ui.Set(f, "txtPay", "-1", "txtMoney", "1000");
-            Assert.Equal("工资或保险金不能为负，请重新输入", Ui.Click(f, "btnComputew"));
+            Assert.Equal("工资或保险金不能为负，请重新输入", Ui.Click(f, "btnCompute"));
             Assert.Equal("", Ui.Get<TextBox>(f, "txtPay").Text);
             Assert.Equal("", Ui.Get<TextBox>(f, "txtMoney").Text);
 
             Ui.Set(f, "txtPay", "", "txtMoney", "1000");
-            Assert.Equal("工资或保险金必须是数字，请重新输入", Ui.Click(f, "btnComputew"));
+            Assert.Equal("工资或保险金必须是数字，请重新输入", Ui.Click(f, "btnCompute"));
 
             Ui.Set(f, "txtPay", "1", "txtMoney", "2", "txtIncome", "3", "txtreally", "4");
             Ui.Click(f, "btnClear");

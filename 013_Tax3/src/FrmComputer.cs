@@ -14,7 +14,7 @@ namespace Tax3
         private TextBox txtIncome;
         private Label lblreally;
         private TextBox txtreally;
-        private Button btnComputew;
+        private Button btnCompute;
         private Button btnClear;
         private System.ComponentModel.IContainer components = null;
 
@@ -27,7 +27,7 @@ namespace Tax3
         /// Derives tax and net pay from the two entries; a non-numeric entry is refused, and a
         /// negative entry clears both inputs and computes nothing.
         /// </summary>
-        private void btnComputew_Click(object sender, EventArgs e)
+        private void btnCompute_Click(object sender, EventArgs e)
         {
             double pay, money;
             if (!double.TryParse(txtPay.Text, out pay) || !double.TryParse(txtMoney.Text, out money))
@@ -128,7 +128,7 @@ namespace Tax3
             this.txtIncome = new TextBox();
             this.lblreally = new Label();
             this.txtreally = new TextBox();
-            this.btnComputew = new Button();
+            this.btnCompute = new Button();
             this.btnClear = new Button();
             this.SuspendLayout();
 
@@ -190,14 +190,14 @@ namespace Tax3
             this.txtreally.Size = new Size(100, 21);
             this.txtreally.TabIndex = 6;
 
-            // btnComputew
-            this.btnComputew.Location = new Point(55, 261);
-            this.btnComputew.Name = "btnComputew";
-            this.btnComputew.Size = new Size(75, 23);
-            this.btnComputew.TabIndex = 8;
-            this.btnComputew.Text = "计算";
-            this.btnComputew.UseVisualStyleBackColor = true;
-            this.btnComputew.Click += new EventHandler(this.btnComputew_Click);
+            // btnCompute
+            this.btnCompute.Location = new Point(55, 261);
+            this.btnCompute.Name = "btnCompute";
+            this.btnCompute.Size = new Size(75, 23);
+            this.btnCompute.TabIndex = 8;
+            this.btnCompute.Text = "计算";
+            this.btnCompute.UseVisualStyleBackColor = true;
+            this.btnCompute.Click += new EventHandler(this.btnCompute_Click);
 
             // btnClear
             this.btnClear.Location = new Point(175, 261);
@@ -213,7 +213,7 @@ namespace Tax3
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(317, 327);
             this.Controls.Add(this.btnClear);
-            this.Controls.Add(this.btnComputew);
+            this.Controls.Add(this.btnCompute);
             this.Controls.Add(this.lblreally);
             this.Controls.Add(this.txtreally);
             this.Controls.Add(this.lblIncome);
