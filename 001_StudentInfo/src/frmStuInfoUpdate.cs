@@ -74,10 +74,9 @@ namespace StudentInfo
             dtpStudyDate.Value = Convert.ToDateTime(StudyDate);
 
             //系部名称
-            DataTable tDataTable = new DataTable();
             string ltSql = "select DepartmentID, DepartmentName from DepartmentInfo";
             DataBase dataDb = new DataBase();
-            tDataTable = dataDb.GetListReDataTable(ltSql);
+            DataTable tDataTable = dataDb.GetListReDataTable(ltSql);
             // Binding the data source raises SelectedIndexChanged, which already loads the classes
             // of the first department.
             cboDepartName.DataSource = tDataTable;
@@ -90,7 +89,7 @@ namespace StudentInfo
             for (int i = 0; i < cboDepartName.Items.Count; i++)
             {
                 cboDepartName.SelectedIndex = i;
-                string ltStr = cboDepartName.Text.ToString().Trim();
+                string ltStr = cboDepartName.Text.Trim();
                 if (DepartName.Equals(ltStr))
                 {
                     break;
@@ -109,12 +108,11 @@ namespace StudentInfo
             {
                 DataRowView tDataRowView = (DataRowView)cboDepartName.SelectedItem;
                 string ltDepartID = tDataRowView.Row["DepartmentID"].ToString().Trim();
-                DataTable tDataTable = new DataTable();
                 string ltSql = "select ClassID, ClassName from ClassInfo where DepartmentID=@DepartmentID";
                 DataBase dataDb = new DataBase();
                 // The ID is passed as a string parameter, and SQL Server converts it to the column
                 // type.
-                tDataTable = dataDb.GetListReDataTable(ltSql, new SqlParameter("@DepartmentID", ltDepartID));
+                DataTable tDataTable = dataDb.GetListReDataTable(ltSql, new SqlParameter("@DepartmentID", ltDepartID));
                 cboClassName.DataSource = tDataTable;
                 cboClassName.DisplayMember = "ClassName";
                 cboClassName.ValueMember = "ClassID";
@@ -123,7 +121,7 @@ namespace StudentInfo
                 for (int i = 0; i < cboClassName.Items.Count; i++)
                 {
                     cboClassName.SelectedIndex = i;
-                    string ltStr = cboClassName.Text.ToString().Trim();
+                    string ltStr = cboClassName.Text.Trim();
                     if (ClassName.Equals(ltStr))
                     {
                         break;

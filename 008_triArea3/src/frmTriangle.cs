@@ -138,9 +138,9 @@ namespace triArea3
             // Every side is 0 here and test() is not called. The form therefore opens with
             // perimeter 0, area 0 and the equilateral summary.
             Triangle tri = new Triangle(0);
-            sa = double.Parse(tri.SideA.ToString());
-            sb = double.Parse(tri.SideB.ToString());
-            sc = double.Parse(tri.SideC.ToString());
+            sa = tri.SideA;
+            sb = tri.SideB;
+            sc = tri.SideC;
             txtSideA.Text = sa.ToString();
             txtSideB.Text = sb.ToString();
             txtSideC.Text = sc.ToString();

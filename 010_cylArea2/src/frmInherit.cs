@@ -30,21 +30,21 @@ namespace cylArea2
 		{
 			Centre c1=new Centre(6,10);
 			string myString=c1.Print();
-			txtResult.Text= myString.ToString();
+			txtResult.Text= myString;
 		}
 
 		private void btnRound_Click(object sender, System.EventArgs e)
 		{
 			Round r1=new Round(5,5,10);
 			string myString=r1.Print();
-			txtResult.Text=myString.ToString();
+			txtResult.Text=myString;
 		}
 
 		private void btnColumn_Click(object sender, System.EventArgs e)
 		{
 			Column col1=new Column(2,3,10,20);
 			string myString=col1.Print();
-			txtResult.Text=myString.ToString();
+			txtResult.Text=myString;
 		}
 
 		private void btnClear_Click(object sender, System.EventArgs e)
